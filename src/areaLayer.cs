@@ -88,7 +88,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			
 			// Base opacity comes from the first series' fill alpha, capped at 150 so even the
 			// first area stays see-through over the grid.
-			int alpha = Math.Min(colorModel.getFillColor(0, 0, 0).A, 150); // max of 150
+			int alpha = Math.Min((int)colorModel.getFillColor(0, 0, 0).A, 150); // max of 150
 			// Each later series loses alphaStep of opacity. With alpha 150 and 4 rows the step is
 			// (150 - 10) / 4 = 35, so fills run 150, 115, 80, 45. Zero rows throws here because of
 			// the division.
