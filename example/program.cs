@@ -52,14 +52,16 @@ namespace Example
 			{
 				Iz.DataPoint[] points = primitive is Iz.Polyline line ? line.points
 					: primitive is Iz.Polygon polygon ? polygon.points : new Iz.DataPoint[0];
-				Console.Write("{0} row {1}: {2}", primitive.GetType().Name, primitive.Row,
-					string.Join(" ", points.Select(p => p == null ? "-" : p.point.X + "," + p.point.Y)));
+				Console.Write(primitive.GetType().Name);
+				if (!(primitive is Iz.Text))
+					Console.Write(" row {0}: {1}", primitive.Row,
+						string.Join(" ", points.Select(p => p == null ? "-" : p.point.X + "," + p.point.Y)));
 				if (primitive is Iz.Polyline)
 					Console.Write(" stroke {0} width {1}", primitive.PE.Stroke.Name, primitive.PE.StrokeWidth);
 				if (primitive is Iz.Polygon)
 					Console.Write(" fill {0} alpha {1} opacity {2}", primitive.PE.Fill.Name, primitive.PE.Fill.A, primitive.PE.FillOpacity);
 				if (primitive is Iz.Text text)
-					Console.Write("\"{0}\" at {1},{2}", text.text, text.point.X, text.point.Y);
+					Console.Write(" \"{0}\" at {1},{2}", text.text, text.point.X, text.point.Y);
 				Console.WriteLine();
 			}
 			Console.WriteLine(layer.GetDataInvalidMessage());
