@@ -54,24 +54,24 @@ namespace Infragistics.UltraChart.Core.Layers
 			AreaChartAppearance areaAppearance =
 				(AreaChartAppearance) GetAppearance();			
 
-			IAdvanceAxis axisLeft = (IAdvanceAxis)Grid["X"];
-			IAdvanceAxis axisBottom = (IAdvanceAxis)Grid["Y"];
+			IAdvanceAxis axisX = (IAdvanceAxis)Grid["X"];
+			IAdvanceAxis axisY = (IAdvanceAxis)Grid["Y"];
 
-			axisLeft.MapMinimum = outerBounds.Left;
-			axisLeft.MapMaximum = outerBounds.Right;
+			axisX.MapMinimum = outerBounds.Left;
+			axisX.MapMaximum = outerBounds.Right;
 
-			axisBottom.MapMinimum = outerBounds.Bottom;
-			axisBottom.MapMaximum = outerBounds.Top;
+			axisY.MapMinimum = outerBounds.Bottom;
+			axisY.MapMaximum = outerBounds.Top;
 			
-			switch (axisBottom.RangeType)
+			switch (axisY.RangeType)
 			{
 				case AxisRangeType.Automatic:
-					axisBottom.Maximum = data.GetDataMax();
-					axisBottom.Minimum = data.GetDataMin();
+					axisY.Maximum = data.GetDataMax();
+					axisY.Minimum = data.GetDataMin();
 					break;
 				case AxisRangeType.Custom:
-					axisBottom.Maximum = axisBottom.RangeMax;
-					axisBottom.Minimum = axisBottom.RangeMin;
+					axisY.Maximum = axisY.RangeMax;
+					axisY.Minimum = axisY.RangeMin;
 					break;
 			}
 			nullHandler = areaAppearance.NullHandling;
@@ -105,8 +105,8 @@ namespace Infragistics.UltraChart.Core.Layers
 			float lastValue = 0;
 
 			// default X axis
-			axisLeft.Maximum = dataCount - 1;
-			axisLeft.Minimum = 0;
+			axisX.Maximum = dataCount - 1;
+			axisX.Minimum = 0;
 
 			object current = null;
 			for(int row = 0; row < lineCount; row++)
@@ -165,8 +165,8 @@ namespace Infragistics.UltraChart.Core.Layers
 						column, value));
 					// The linear-plane result is overwritten by the axis mapping, so the axis
 					// range decides where the point lands.
-					drawPoints[column].point.X = (int)axisLeft.Map(column);
-					drawPoints[column].point.Y = (int)axisBottom.Map(value);
+					drawPoints[column].point.X = (int)axisX.Map(column);
+					drawPoints[column].point.Y = (int)axisY.Map(value);
 					drawPoints[column].Row = row;
 					drawPoints[column].Column = column;
 					drawPoints[column].Caps = PCaps.Round;
@@ -199,8 +199,8 @@ namespace Infragistics.UltraChart.Core.Layers
 							minValue, maxValue,
 							minPoint, maxPoint,
 							1, value));
-						drawPoints[1].point.X = (int)axisLeft.Map(1);
-						drawPoints[1].point.Y = (int)axisBottom.Map(value);
+						drawPoints[1].point.X = (int)axisX.Map(1);
+						drawPoints[1].point.Y = (int)axisY.Map(value);
 						drawPoints[1].Row = row;
 						drawPoints[1].Column = column;
 						drawPoints[1].Caps = PCaps.Round;
@@ -239,7 +239,7 @@ namespace Infragistics.UltraChart.Core.Layers
 				// The stroked line uses realPoints filtered to what the X axis shows, while the
 				// polygon below uses every point.
 				Iz.Polyline drawLine = new Iz.Polyline(
-					(Iz.DataPoint[])LineLayer.giveOnlyVisiblePoints(realPoints, axisLeft),
+					(Iz.DataPoint[])LineLayer.giveOnlyVisiblePoints(realPoints, axisX),
 					activeLine);
 					
 				//oldpe ambient
@@ -277,16 +277,16 @@ namespace Infragistics.UltraChart.Core.Layers
 					minValue, maxValue, minPoint, maxPoint,
 					dataCount - 1, 
 					legitYValue));
-				drawPoints[dataCount].point.X = (int)axisLeft.Map(dataCount - 1);
-				drawPoints[dataCount].point.Y = (int)axisBottom.Map(legitYValue);
+				drawPoints[dataCount].point.X = (int)axisX.Map(dataCount - 1);
+				drawPoints[dataCount].point.Y = (int)axisY.Map(legitYValue);
 
 				drawPoints[dataCount + 1] = new Iz.DataPoint(
 					Axis.dataToPointLinearPlane(0, pointCount - 1,
 					minValue, maxValue, minPoint, maxPoint,
 					0, 
 					legitYValue));
-				drawPoints[dataCount + 1].point.X = (int)axisLeft.Map(0);
-				drawPoints[dataCount + 1].point.Y = (int)axisBottom.Map(legitYValue);
+				drawPoints[dataCount + 1].point.X = (int)axisX.Map(0);
+				drawPoints[dataCount + 1].point.Y = (int)axisY.Map(legitYValue);
 
 				Iz.Polygon drawPg = new Iz.Polygon(drawPoints);
 				
