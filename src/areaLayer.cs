@@ -239,7 +239,7 @@ namespace Infragistics.UltraChart.Core.Layers
 				// The stroked line uses realPoints filtered to what the X axis shows, while the
 				// polygon below uses every point.
 				Iz.Polyline drawLine = new Iz.Polyline(
-					(Iz.DataPoint[])LineLayer.giveOnlyVisiblePoints(realPoints, axisX),
+					LineLayer.giveOnlyVisiblePoints(realPoints, axisX),
 					activeLine);
 					
 				//oldpe ambient
