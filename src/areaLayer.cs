@@ -92,8 +92,8 @@ namespace Infragistics.UltraChart.Core.Layers
 			// Each later series loses alphaStep of opacity. With alpha 150 and 4 rows the step is
 			// (150 - 10) / 4 = 35, so fills run 150, 115, 80, 45. Zero rows throws here because of
 			// the division.
-			int alphaStep = (alpha - 10) / lineCount;
 			int alphaMin = 10;
+			int alphaStep = (alpha - alphaMin) / lineCount;
 			// A step is never smaller than 10, so with many rows alpha reaches the floor of 10
 			// quickly and stays there.
 			if (alphaStep <= alphaMin)
