@@ -317,14 +317,14 @@ namespace Infragistics.UltraChart.Core.Layers
 			}
 		}
 
-		private void putText(Iz.DataPoint b1, SceneGraph scene, ChartTextAppearance chartTextAppearance)
+		private void putText(Iz.DataPoint dataPoint, SceneGraph scene, ChartTextAppearance chartTextAppearance)
 		{
 			string template = chartTextAppearance.ItemFormatString;
 
-			object[] pointValues = b1.Value as object[];
+			object[] pointValues = dataPoint.Value as object[];
 			// The label's data value is the middle entry of the prev/value/next array, or the
 			// plain Value when it is not an array.
-			ChartCore.Environment[DefaultConstants.ENV_DATA_VALUE] = pointValues != null ? pointValues[1] : b1.Value;
+			ChartCore.Environment[DefaultConstants.ENV_DATA_VALUE] = pointValues != null ? pointValues[1] : dataPoint.Value;
 			string txt = LabelFormatter.replaceKeywords(template);
 			// width and height are measured but the text is anchored at the data point and placed
 			// only through the label's alignment.
@@ -341,7 +341,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			ls.HorizontalAlign = chartTextAppearance.HorizontalAlign;
 
 			Iz.Text t = new Iz.Text(
-				b1.point,
+				dataPoint.point,
 				txt,
 				ls);
 
